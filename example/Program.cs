@@ -54,9 +54,10 @@ static void Show()
         {
             text += " [" + string.Join(" ", anim.bools.Where(b => b.Value).Select(b => b.Key)) + "]";
         }
-        if (o.GetComponent<Image>() != null)
+        Image image = o.GetComponent<Image>();
+        if (image != null)
         {
-            text += " sprite=" + o.GetComponent<Image>().sprite?.name;
+            text += " sprite=" + image.sprite?.name;
         }
         foreach (MonoBehaviour script in o.scripts)
         {

@@ -19,7 +19,6 @@ namespace UnityEngine
         public static void NewWorld()
         {
             objects.Clear();
-            Time.deltaTime = 0f;
             Time.timeSinceLevelLoad = 0f;
             Time.timeScale = 1f;
             SceneManager.requestedScene = null;
