@@ -185,7 +185,7 @@ public class UIbuttons : MonoBehaviour
         {
             Time.timeScale = 1f;
             pausePanel.SetActive(false);
-            pauseButton.SetActive(true); ;
+            pauseButton.SetActive(true);
         }
     }
 
