@@ -29,7 +29,7 @@ public static class GameScene
         mueble.AddComponent<librero>();
         mueble.AddComponent<particulas>().particulasLibro = Named("particulasLibro");
         clickAlmohada almoa = Thing("Almohada", "almoa").AddComponent<clickAlmohada>();
-        clickVentana vent = Thing("ventana", "ventana").AddComponent<clickVentana>();
+        Thing("ventana", "ventana").AddComponent<clickVentana>();
         Thing("pianoMueble", "piano").AddComponent<clickpiano>();
         Thing("tapete", "tapete").AddComponent<tapete>();
 
@@ -46,10 +46,8 @@ public static class GameScene
 
         Link(Named("UI").AddComponent<UIbuttons>());
         retos retos = Named("retos").AddComponent<retos>();
-        retos.piano = Find("pianoMueble");
         retos.fanti = fanti;
         retos.almoa = almoa;
-        retos.vent = vent;
         Link(retos);
 
         foreach (string hidden in new[] { "rub", "Almohada", "Carta1", "pisosB", "credits", "particulasLibro", "p2", "p3" })
@@ -62,6 +60,22 @@ public static class GameScene
     public static GameObject Find(string name)
     {
         return Engine.objects.Find(o => o.name == name) ?? throw new System.ArgumentException("no object named " + name);
+    }
+
+    /// <summary>
+    /// The engine's SendMessage on the named object; the other object's Collider2D goes with a touch.
+    /// </summary>
+    public static void Send(string name, string message, string other = null)
+    {
+        Find(name).SendMessage(message, other == null ? null : Find(other).GetComponent<Collider2D>());
+    }
+
+    public static void Frames(int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            Engine.Frame();
+        }
     }
 
     /// <summary>

@@ -15,13 +15,10 @@ while (!Application.quitRequested && (line = Console.ReadLine()) != null)
         switch (words.FirstOrDefault())
         {
             case "send":
-                GameScene.Find(words[1]).SendMessage(words[2], words.Length > 3 ? GameScene.Find(words[3]).GetComponent<Collider2D>() : null);
+                GameScene.Send(words[1], words[2], words.ElementAtOrDefault(3));
                 break;
             case "frames":
-                for (int i = int.Parse(words[1]); i > 0; i--)
-                {
-                    Engine.Frame();
-                }
+                GameScene.Frames(int.Parse(words[1]));
                 break;
             case "show":
                 Show();

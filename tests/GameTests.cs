@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
+using static GameScene;
 
 // The engine's world is static, so the tests run one after another.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -10,25 +11,12 @@ public class GameTests
 {
     public GameTests()
     {
-        GameScene.Load();
+        Load();
     }
 
-    static void Send(string name, string message, string other = null)
-    {
-        GameScene.Find(name).SendMessage(message, other == null ? null : GameScene.Find(other).GetComponent<Collider2D>());
-    }
+    static bool Active(string name) => Find(name).activeSelf;
 
-    static void Frames(int count)
-    {
-        for (int i = 0; i < count; i++)
-        {
-            Engine.Frame();
-        }
-    }
-
-    static bool Active(string name) => GameScene.Find(name).activeSelf;
-
-    static T Script<T>(string name) => GameScene.Find(name).GetComponent<T>();
+    static T Script<T>(string name) => Find(name).GetComponent<T>();
 
     [Fact]
     public void MainMenuPlaysShowsCreditsAndQuits()
@@ -62,11 +50,11 @@ public class GameTests
         Send("joys1", "derechaON");
         Frames(1);
         Animator anim = Script<Animator>("Larry");
-        Assert.Equal(0.2f, GameScene.Find("Larry").transform.position.x, 4);
+        Assert.Equal(0.2f, Find("Larry").transform.position.x, 4);
         Assert.True(anim.GetBool("WalkingRight"));
         Send("joys1", "derechaOFF");
         Frames(1);
-        Assert.Equal(0.2f, GameScene.Find("Larry").transform.position.x, 4);
+        Assert.Equal(0.2f, Find("Larry").transform.position.x, 4);
         Assert.True(anim.GetBool("idle"));
         Assert.False(anim.GetBool("WalkingRight"));
     }
@@ -77,7 +65,7 @@ public class GameTests
         Send("UI", "piso2");
         Send("joys2", "abajoON");
         Frames(1);
-        Assert.Equal(-0.2f, GameScene.Find("Fantasma").transform.position.y, 4);
+        Assert.Equal(-0.2f, Find("Fantasma").transform.position.y, 4);
         Assert.True(Script<Animator>("Fantasma").GetBool("FantWalkingFront"));
         Send("Fantasma", "OnTriggerEnter2D", "Almohada");
         Assert.True(Script<MovFantasma>("Fantasma").almoada);
@@ -91,7 +79,7 @@ public class GameTests
         Send("UI", "piso3");
         Send("joys3", "izquierdaON");
         Frames(1);
-        Assert.Equal(-0.2f, GameScene.Find("Emma").transform.position.x, 4);
+        Assert.Equal(-0.2f, Find("Emma").transform.position.x, 4);
         Assert.True(Script<Animator>("Emma").GetBool("EmWalkingLeft"));
         Send("Emma", "OnTriggerEnter2D", "mueble");
         Assert.Null(SceneManager.requestedScene);
@@ -132,13 +120,13 @@ public class GameTests
         Assert.Equal(0f, Time.timeScale);
         Send("joys1", "derechaON");
         Frames(3);
-        Assert.Equal(0f, GameScene.Find("Larry").transform.position.x);
+        Assert.Equal(0f, Find("Larry").transform.position.x);
 
         Send("UI", "Resume");
         Assert.False(Active("pausePanel"));
         Assert.True(Active("pauseButton"));
         Frames(1);
-        Assert.Equal(0.2f, GameScene.Find("Larry").transform.position.x, 4);
+        Assert.Equal(0.2f, Find("Larry").transform.position.x, 4);
 
         Send("UI", "pausa");
         Send("UI", "MenuPrin");
@@ -246,7 +234,7 @@ public class GameTests
         Send("tapete", "OnMouseUp");
         Assert.True(Script<tapete>("tapete").tap);
 
-        GameScene.Find("escritorio").tag = "Untagged";
+        Find("escritorio").tag = "Untagged";
         Send("escritorio", "OnMouseDown");
         Assert.False(Script<clickp1>("escritorio").tocado);
     }
